@@ -9,7 +9,7 @@ public class VehicleLoader : MonoBehaviour
     void Awake()
     {
         // A missing CarID reads as 0, so the first prefab spawns; out-of-range IDs throw.
-        var vehicle = Instantiate(Vehicle[PlayerPrefs.GetInt("CarID")], transform.position, transform.rotation);
+        Instantiate(Vehicle[PlayerPrefs.GetInt("CarID")], transform.position, transform.rotation);
     }
 
     void Start()
