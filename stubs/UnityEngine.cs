@@ -56,7 +56,7 @@ namespace UnityEngine {
 	public struct Vector3 { public float x, y, z; }
 	public struct Quaternion { public Vector3 eulerAngles; }
 	public class CanvasGroup : Component { public float alpha = 1; }
-	public class Animator : Component {		public void SetTrigger (string name) => Debug.Log (this.name + " plays " + name); }
+	public class Animator : Component { public void SetTrigger (string name) => Debug.Log (this.name + " plays " + name); }
 	public class WaitForSeconds (float seconds) { internal float seconds = seconds; }
 	public class AsyncOperation { }
 	public static class Time { public static float timeScale = 1, time; }
